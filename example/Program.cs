@@ -14,7 +14,7 @@ namespace FactoryTool.Model.Example
             FactoryToolModel section = new FactoryToolModel { SectionName = "Example", KeyValues = args.ToList() };
             SystemData.DicFactoryTool = new Dictionary<string, FactoryToolModel> { { section.SectionName, section } };
 
-            List<string> keyValues = SystemData.DicFactoryTool["Example"].KeyValues;
+            List<string> keyValues = SystemData.DicFactoryTool[section.SectionName].KeyValues;
             foreach (SectionKeyValueModel entry in new SectionKeyValueModel().GetSectionKeyValueModel(keyValues))
             {
                 Console.WriteLine($"key={entry.SectionKey} value={entry.SectionValue} type={entry.SectionType} range={entry.SectionRange}");
