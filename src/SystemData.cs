@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace FactoryTool.Model
 {
@@ -22,10 +23,11 @@ namespace FactoryTool.Model
         {
             get
             {
-                // The result is the text before the first "bin". For example,
-                // "C:\Tools\App\bin\Debug\" gives "C:\Tools\App\".
+                // The result is the text before the first folder named "bin", or the whole path
+                // without one. For example, "C:\Tools\Robin\bin\Debug\" gives "C:\Tools\Robin\".
                 string path = AppDomain.CurrentDomain.BaseDirectory;
-                return path.Split(new string[] { "bin" }, StringSplitOptions.RemoveEmptyEntries)[0];
+                int binIndex = path.IndexOf(Path.DirectorySeparatorChar + "bin" + Path.DirectorySeparatorChar, StringComparison.Ordinal);
+                return binIndex < 0 ? path : path.Substring(0, binIndex + 1);
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Xunit;
 
 namespace FactoryTool.Model.Tests
@@ -41,10 +42,21 @@ namespace FactoryTool.Model.Tests
         }
 
         [Fact]
-        public void CurrentPathIsBaseDirectoryUpToFirstBin()
+        public void CurrentPathIsBaseDirectoryUpToFirstBinFolder()
         {
-            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            Assert.Equal(baseDirectory.Substring(0, baseDirectory.IndexOf("bin")), SystemData.CurrentPath);
+            string separator = Path.DirectorySeparatorChar.ToString();
+            Assert.StartsWith(SystemData.CurrentPath + "bin" + separator, AppDomain.CurrentDomain.BaseDirectory);
+
+            string appFolder = separator + "home" + separator + "robin" + separator + "App" + separator;
+            AppDomain.CurrentDomain.SetData("APP_CONTEXT_BASE_DIRECTORY", appFolder + "bin" + separator + "Debug" + separator);
+            try
+            {
+                Assert.Equal(appFolder, SystemData.CurrentPath);
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.SetData("APP_CONTEXT_BASE_DIRECTORY", null);
+            }
         }
     }
 }
