@@ -54,12 +54,12 @@ namespace FactoryTool.Model
             sectionKeyValueList = new List<SectionKeyValueModel>();
             if (dicKeyValue != null)
             {
-                SectionKeyValueModel modal;
+                SectionKeyValueModel model;
                 string[] strSplit;
                 string[] strChildSplit;
                 foreach (string keyValue in dicKeyValue)
                 {
-                    modal = new SectionKeyValueModel();
+                    model = new SectionKeyValueModel();
                     // One entry is added per input line, even when the line is empty; then all its
                     // fields stay null.
                     strSplit = keyValue.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
@@ -72,13 +72,13 @@ namespace FactoryTool.Model
                         {
                             if (strChildSplit.Length > 1)
                             {
-                                modal.SectionKey = strChildSplit[0];
-                                modal.SectionValue = strChildSplit[1];
+                                model.SectionKey = strChildSplit[0];
+                                model.SectionValue = strChildSplit[1];
                             }
                             else if (strChildSplit.Length == 1)
                             {
-                                modal.SectionKey = strChildSplit[0];
-                                modal.SectionValue = "";
+                                model.SectionKey = strChildSplit[0];
+                                model.SectionValue = "";
                             }
                         }
                         else
@@ -86,7 +86,7 @@ namespace FactoryTool.Model
                             //类型属性
                             if (strChildSplit[0].ToLower().Contains("type") && strChildSplit.Length == 2)
                             {
-                                modal.SectionType = strChildSplit[1];
+                                model.SectionType = strChildSplit[1];
                             }
 
                             //范围属性
@@ -95,11 +95,11 @@ namespace FactoryTool.Model
                                  strChildSplit[0].ToLower().Contains("value") && strChildSplit.Length == 2 ||
                                  strChildSplit[0].ToLower().Contains("folder") && strChildSplit.Length == 2)
                             {
-                                modal.SectionRange = strChildSplit[1];
+                                model.SectionRange = strChildSplit[1];
                             }
                         }
                     }
-                    sectionKeyValueList.Add(modal);
+                    sectionKeyValueList.Add(model);
                 }
             }
             return sectionKeyValueList;
